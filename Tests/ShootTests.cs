@@ -1,0 +1,34 @@
+using UnityEngine;
+using Xunit;
+using static Tests.Play;
+
+namespace Tests
+{
+    public class ShootTests
+    {
+        [Fact]
+        public void Fire1ShootsACopyOfShotAlongTheShootersFacing()
+        {
+            Level(2, "", "");
+            Assert.Null(Find("Shot(Clone)"));
+            Frame("button Fire1");
+            Transform shooter = Find("Shooter").transform, shot = Find("Shot(Clone)").transform;
+            Assert.Equal(shooter.position, shot.position);
+            Assert.Equal(shooter.rotation, shot.rotation);
+            // The shooter is turned 45 degrees about y, so its shots fly between x and z.
+            Assert.Equal("(14.14, 0.00, 14.14)", shot.GetComponent<Rigidbody>().velocity.ToString());
+            Frame("");
+            Assert.Equal("(0.28, 0.50, -1.72)", shot.position.ToString());
+        }
+
+        [Fact]
+        public void WLeavesStep1PlayingAndNoWPlaysNothing()
+        {
+            Level(2, "");
+            Animation hero = Find("Hero").GetComponent<Animation>();
+            Assert.Null(hero.playing);
+            Frame("key W");
+            Assert.Equal("Step1", hero.playing);
+        }
+    }
+}
