@@ -78,8 +78,9 @@ public static class Levels
         Box(Add("RandomCube", new Vector3(1.5f, 0.7f, 0.5f)), 0.45f, Faces(6, new Color(0.6f, 0.9f, 0.6f))).AddComponent<SwitchMaterials>();
 
         GameObject slot = Add("Slot", new Vector3(-1.5f, 0.7f, 0));
-        slot.AddComponent<Collider>().isTrigger = true;
-        slot.GetComponent<Collider>().size = new Vector3(0.5f, 0.5f, 0.5f);
+        Collider box = slot.AddComponent<Collider>();
+        box.isTrigger = true;
+        box.size = new Vector3(0.5f, 0.5f, 0.5f);
         Trigger trigger = slot.AddComponent<Trigger>();
         trigger.GOName = "Cube0";
         trigger.GOName2 = "Cube1";

@@ -61,15 +61,16 @@ public static class Program
         Engine.Drawn.ForEach(d => shown.AppendLine("gui: " + d));
         if (built)
             shown.AppendLine("level " + Application.loadedLevel);
-        Engine.Scene.ForEach(go => shown.AppendLine(Describe(go)));
+        Camera camera = Camera.main;
+        Engine.Scene.ForEach(go => shown.AppendLine(Describe(go, camera)));
         return shown.AppendLine().ToString();
     }
 
-    static string Describe(GameObject go)
+    static string Describe(GameObject go, Camera camera)
     {
         Transform t = go.transform;
         string line = go.name + ": at " + t.position + ", turned " + t.rotation;
-        Vector3 screen = Camera.main == null ? default : Camera.main.WorldToScreenPoint(t.position);
+        Vector3 screen = camera == null ? default : camera.WorldToScreenPoint(t.position);
         if (screen.z > 0)
             line += string.Format(CultureInfo.InvariantCulture, ", on screen {0:F0} {1:F0}", screen.x, screen.y);
         if (go.renderer != null)

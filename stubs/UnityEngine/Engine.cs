@@ -68,9 +68,10 @@ namespace UnityEngine
             foreach (GameObject go in Scene)
                 if (go.GetComponent<Rigidbody>() is Rigidbody body)
                     go.transform.position += body.velocity * StepTime;
+            List<Collider> colliders = Colliders().ToList();
             var now = new HashSet<(Collider, Collider)>();
-            foreach (Collider trigger in Colliders().Where(c => c.isTrigger).ToList())
-                foreach (Collider other in Colliders().Where(c => c != trigger && c.Overlaps(trigger)).ToList())
+            foreach (Collider trigger in colliders.Where(c => c.isTrigger))
+                foreach (Collider other in colliders.Where(c => c != trigger && c.Overlaps(trigger)))
                     now.Add((trigger, other));
             foreach ((Collider trigger, Collider other) in now)
                 SendBoth(trigger, other, touching.Contains((trigger, other)) ? "OnTriggerStay" : "OnTriggerEnter");
