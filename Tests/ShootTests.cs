@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Tests.Play;
@@ -22,13 +24,17 @@ namespace Tests
         }
 
         [Fact]
-        public void WLeavesStep1PlayingAndNoWPlaysNothing()
+        public void WPlaysStep1ThenStep2EachForItsClipsLength()
         {
             Level(2, "");
             Animation hero = Find("Hero").GetComponent<Animation>();
             Assert.Null(hero.playing);
-            Frame("key W");
-            Assert.Equal("Step1", hero.playing);
+            var shown = new List<string>();
+            // A frame is 0.02 s; each step's clip lasts 0.5 s, the hero's default clip 1 s.
+            for (Frame("key W"); shown.Count < 60; Frame(""))
+                shown.Add(hero.playing ?? "nothing");
+            Assert.Equal(Enumerable.Repeat("Step1", 25).Concat(Enumerable.Repeat("Step2", 25)), shown.Take(50));
+            Assert.Equal("nothing", shown[50]);
         }
     }
 }

@@ -19,8 +19,8 @@ public class TestScript : MonoBehaviour
 		if (Input.GetMouseButtonUp (0)) {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			RaycastHit hit;
-			// Any collider within 10000 units turns green, not just the tagged object.
-			if (Physics.Raycast(ray,out hit, 10000)) {
+			// Any collider within 10000 units whose object is drawn turns green, not just the tagged object.
+			if (Physics.Raycast(ray,out hit, 10000) && hit.collider.gameObject.renderer != null) {
 				hit.collider.gameObject.renderer.material.color = Color.green;
 			}
 		}

@@ -2,6 +2,7 @@
 // game's scripts and the Player call. This file runs the frames and answers the scripts' calls
 // to input, GUI, physics and the log; Engine is what the host uses to build and run a level.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,8 @@ namespace UnityEngine
         public const int ScreenWidth = 800, ScreenHeight = 600;
         /// <summary>The time of one physics step; one step runs each frame.</summary>
         public const float StepTime = 0.02f;
+        /// <summary>The frames run so far.</summary>
+        internal static int frame;
 
         public static readonly List<GameObject> Scene = new List<GameObject>();
         /// <summary>What the last frame logged and what its OnGUI drew.</summary>
@@ -20,6 +23,8 @@ namespace UnityEngine
         /// <summary>The host's builder of a level, given its index.</summary>
         public static Action<int> BuildLevel;
         internal static int levelAsked = -1;
+        /// <summary>The coroutines of the scene's scripts that have not ended.</summary>
+        internal static readonly List<IEnumerator> coroutines = new List<IEnumerator>();
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
         /// <summary>Empties the scene and has the host build that level.</summary>
@@ -27,6 +32,7 @@ namespace UnityEngine
         {
             Scene.Clear();
             touching.Clear();
+            coroutines.Clear();
             levelAsked = -1;
             Application.loadedLevel = index;
             BuildLevel(index);
@@ -34,12 +40,14 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame with the input set on Input: Start of every new script, a physics step, the
-        /// mouse, Update, OnGUI; then the level asked for, if any, is loaded.
+        /// mouse, the coroutines whose wait is over, Update, OnGUI; then the level asked for, if any,
+        /// is loaded.
         /// </summary>
         public static void Frame()
         {
             Logged.Clear();
             Drawn.Clear();
+            frame++;
             for (MonoBehaviour script; (script = Scripts().FirstOrDefault(s => !s.started)) != null; )
             {
                 script.started = true;
@@ -50,6 +58,8 @@ namespace UnityEngine
                 && Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out RaycastHit hit, float.PositiveInfinity))
                 SendAll(hit.collider.gameObject, "OnMouseDown");
             List<MonoBehaviour> scripts = Scripts().ToList();
+            foreach (IEnumerator routine in coroutines.Where(r => !(r.Current is WaitForSeconds wait) || frame >= wait.until).ToList())
+                if (!routine.MoveNext()) coroutines.Remove(routine);
             scripts.ForEach(s => Send(s, "Update"));
             scripts.ForEach(s => Send(s, "OnGUI"));
             Input.key = null;

@@ -111,10 +111,11 @@ namespace UnityEngine
     {
         internal bool started;
 
-        /// <summary>Runs the routine up to its first yield; nothing resumes it.</summary>
-        public void StartCoroutine(IEnumerator routine) => routine.MoveNext();
-
-        public void StopCoroutine(IEnumerator routine) { }
+        /// <summary>Runs the routine up to its first yield; the frames resume it from there.</summary>
+        public void StartCoroutine(IEnumerator routine)
+        {
+            if (routine.MoveNext()) Engine.coroutines.Add(routine);
+        }
     }
 
     public class Renderer : Component
@@ -214,6 +215,8 @@ namespace UnityEngine
             return true;
         }
 
+        public AnimationClip GetClip(string name) => clips.Find(c => c.name == name);
+
         public void Stop(string name)
         {
             if (playing == name) playing = null;
@@ -222,6 +225,9 @@ namespace UnityEngine
 
     public class WaitForSeconds
     {
-        public WaitForSeconds(float seconds) { }
+        /// <summary>The frame in which the wait is over: one frame a StepTime.</summary>
+        internal readonly int until;
+
+        public WaitForSeconds(float seconds) => until = Engine.frame + (int)System.Math.Round(seconds / Engine.StepTime);
     }
 }
