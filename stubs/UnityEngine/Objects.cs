@@ -210,7 +210,7 @@ namespace UnityEngine
 
         public bool Play(string animation)
         {
-            if (!clips.Exists(c => c.name == animation)) return false;
+            if (GetClip(animation) == null) return false;
             playing = animation;
             return true;
         }
