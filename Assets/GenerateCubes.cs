@@ -110,9 +110,8 @@ public class GenerateCubes : MonoBehaviour {
                             // The pick covers all 33 letters, including this one, so other faces
                             // may show the same letter too.
                             Material MR = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name1 = MR.mainTexture.name;
                             GO[i].renderer.materials[j1].mainTexture = MR.mainTexture;
-                            GO[i].renderer.materials[j1].name = Name1;
+                            GO[i].renderer.materials[j1].name = MR.mainTexture.name;
                         }
                     }
                     break;
@@ -130,9 +129,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR2 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name2 = MR2.mainTexture.name;
                             GO[i].renderer.materials[j2].mainTexture = MR2.mainTexture;
-                            GO[i].renderer.materials[j2].name = Name2;
+                            GO[i].renderer.materials[j2].name = MR2.mainTexture.name;
                         }
                     }
                     break;
@@ -150,9 +148,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR3 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name3 = MR3.mainTexture.name;
                             GO[i].renderer.materials[j3].mainTexture = MR3.mainTexture;
-                            GO[i].renderer.materials[j3].name = Name3;
+                            GO[i].renderer.materials[j3].name = MR3.mainTexture.name;
                         }
                     }
                     break;
@@ -170,9 +167,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR4 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name4 = MR4.mainTexture.name;
                             GO[i].renderer.materials[j4].mainTexture = MR4.mainTexture;
-                            GO[i].renderer.materials[j4].name = Name4;
+                            GO[i].renderer.materials[j4].name = MR4.mainTexture.name;
                         }
                     }
                     break;
@@ -190,9 +186,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR5 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name5 = MR5.mainTexture.name;
                             GO[i].renderer.materials[j5].mainTexture = MR5.mainTexture;
-                            GO[i].renderer.materials[j5].name = Name5;
+                            GO[i].renderer.materials[j5].name = MR5.mainTexture.name;
                         }
                     }
                     break;
@@ -211,9 +206,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR6 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name6 = MR6.mainTexture.name;
                             GO[i].renderer.materials[j6].mainTexture = MR6.mainTexture;
-                            GO[i].renderer.materials[j6].name = Name6;
+                            GO[i].renderer.materials[j6].name = MR6.mainTexture.name;
                         }
                     }
                     break;
@@ -231,9 +225,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR7 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name7 = MR7.mainTexture.name;
                             GO[i].renderer.materials[j7].mainTexture = MR7.mainTexture;
-                            GO[i].renderer.materials[j7].name = Name7;
+                            GO[i].renderer.materials[j7].name = MR7.mainTexture.name;
                         }
                     }
                     break;
@@ -251,9 +244,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR8 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name8 = MR8.mainTexture.name;
                             GO[i].renderer.materials[j8].mainTexture = MR8.mainTexture;
-                            GO[i].renderer.materials[j8].name = Name8;
+                            GO[i].renderer.materials[j8].name = MR8.mainTexture.name;
                         }
                     }
                     break;
@@ -271,9 +263,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR9 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name9 = MR9.mainTexture.name;
                             GO[i].renderer.materials[j9].mainTexture = MR9.mainTexture;
-                            GO[i].renderer.materials[j9].name = Name9;
+                            GO[i].renderer.materials[j9].name = MR9.mainTexture.name;
                         }
                     }
                     break;
@@ -291,9 +282,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR10 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name10 = MR10.mainTexture.name;
                             GO[i].renderer.materials[j10].mainTexture = MR10.mainTexture;
-                            GO[i].renderer.materials[j10].name = Name10;
+                            GO[i].renderer.materials[j10].name = MR10.mainTexture.name;
                         }
                     }
                     break;
@@ -311,9 +301,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR11 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name11 = MR11.mainTexture.name;
                             GO[i].renderer.materials[j11].mainTexture = MR11.mainTexture;
-                            GO[i].renderer.materials[j11].name = Name11;
+                            GO[i].renderer.materials[j11].name = MR11.mainTexture.name;
                         }
                     }
                     break;
@@ -331,9 +320,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR12 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name12 = MR12.mainTexture.name;
                             GO[i].renderer.materials[j12].mainTexture = MR12.mainTexture;
-                            GO[i].renderer.materials[j12].name = Name12;
+                            GO[i].renderer.materials[j12].name = MR12.mainTexture.name;
                         }
                     }
                     break;
@@ -351,9 +339,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR13 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name13 = MR13.mainTexture.name;
                             GO[i].renderer.materials[j13].mainTexture = MR13.mainTexture;
-                            GO[i].renderer.materials[j13].name = Name13;
+                            GO[i].renderer.materials[j13].name = MR13.mainTexture.name;
                         }
                     }
                     break;
@@ -371,9 +358,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR14 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name14 = MR14.mainTexture.name;
                             GO[i].renderer.materials[j14].mainTexture = MR14.mainTexture;
-                            GO[i].renderer.materials[j14].name = Name14;
+                            GO[i].renderer.materials[j14].name = MR14.mainTexture.name;
                         }
                     }
                     break;
@@ -391,9 +377,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR15 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name15 = MR15.mainTexture.name;
                             GO[i].renderer.materials[j15].mainTexture = MR15.mainTexture;
-                            GO[i].renderer.materials[j15].name = Name15;
+                            GO[i].renderer.materials[j15].name = MR15.mainTexture.name;
                         }
                     }
                     break;
@@ -411,9 +396,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR16 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name16 = MR16.mainTexture.name;
                             GO[i].renderer.materials[j16].mainTexture = MR16.mainTexture;
-                            GO[i].renderer.materials[j16].name = Name16;
+                            GO[i].renderer.materials[j16].name = MR16.mainTexture.name;
                         }
                     }
                     break;
@@ -431,9 +415,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR17 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name17 = MR17.mainTexture.name;
                             GO[i].renderer.materials[j17].mainTexture = MR17.mainTexture;
-                            GO[i].renderer.materials[j17].name = Name17;
+                            GO[i].renderer.materials[j17].name = MR17.mainTexture.name;
                         }
                     }
                     break;
@@ -451,9 +434,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR18 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name18 = MR18.mainTexture.name;
                             GO[i].renderer.materials[j18].mainTexture = MR18.mainTexture;
-                            GO[i].renderer.materials[j18].name = Name18;
+                            GO[i].renderer.materials[j18].name = MR18.mainTexture.name;
                         }
                     }
                     break;
@@ -471,9 +453,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR19 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name19 = MR19.mainTexture.name;
                             GO[i].renderer.materials[j19].mainTexture = MR19.mainTexture;
-                            GO[i].renderer.materials[j19].name = Name19;
+                            GO[i].renderer.materials[j19].name = MR19.mainTexture.name;
                         }
                     }
                     break;
@@ -491,9 +472,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR20 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name20 = MR20.mainTexture.name;
                             GO[i].renderer.materials[j20].mainTexture = MR20.mainTexture;
-                            GO[i].renderer.materials[j20].name = Name20;
+                            GO[i].renderer.materials[j20].name = MR20.mainTexture.name;
                         }
                     }
                     break;
@@ -511,9 +491,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR21 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name21 = MR21.mainTexture.name;
                             GO[i].renderer.materials[j21].mainTexture = MR21.mainTexture;
-                            GO[i].renderer.materials[j21].name = Name21;
+                            GO[i].renderer.materials[j21].name = MR21.mainTexture.name;
                         }
                     }
                     break;
@@ -531,9 +510,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR22 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name22 = MR22.mainTexture.name;
                             GO[i].renderer.materials[j22].mainTexture = MR22.mainTexture;
-                            GO[i].renderer.materials[j22].name = Name22;
+                            GO[i].renderer.materials[j22].name = MR22.mainTexture.name;
                         }
                     }
                     break;
@@ -551,9 +529,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR23 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name23 = MR23.mainTexture.name;
                             GO[i].renderer.materials[j23].mainTexture = MR23.mainTexture;
-                            GO[i].renderer.materials[j23].name = Name23;
+                            GO[i].renderer.materials[j23].name = MR23.mainTexture.name;
                         }
                     }
                     break;
@@ -571,9 +548,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR24 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name24 = MR24.mainTexture.name;
                             GO[i].renderer.materials[j24].mainTexture = MR24.mainTexture;
-                            GO[i].renderer.materials[j24].name = Name24;
+                            GO[i].renderer.materials[j24].name = MR24.mainTexture.name;
                         }
                     }
                     break;
@@ -591,9 +567,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR25 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name25 = MR25.mainTexture.name;
                             GO[i].renderer.materials[j25].mainTexture = MR25.mainTexture;
-                            GO[i].renderer.materials[j25].name = Name25;
+                            GO[i].renderer.materials[j25].name = MR25.mainTexture.name;
                         }
                     }
                     break;
@@ -611,9 +586,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR26 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name26 = MR26.mainTexture.name;
                             GO[i].renderer.materials[j26].mainTexture = MR26.mainTexture;
-                            GO[i].renderer.materials[j26].name = Name26;
+                            GO[i].renderer.materials[j26].name = MR26.mainTexture.name;
                         }
                     }
                     break;
@@ -631,9 +605,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR27 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name27 = MR27.mainTexture.name;
                             GO[i].renderer.materials[j27].mainTexture = MR27.mainTexture;
-                            GO[i].renderer.materials[j27].name = Name27;
+                            GO[i].renderer.materials[j27].name = MR27.mainTexture.name;
                         }
                     }
                     break;
@@ -651,9 +624,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR28 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name28 = MR28.mainTexture.name;
                             GO[i].renderer.materials[j28].mainTexture = MR28.mainTexture;
-                            GO[i].renderer.materials[j28].name = Name28;
+                            GO[i].renderer.materials[j28].name = MR28.mainTexture.name;
                         }
                     }
                     break;
@@ -671,9 +643,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR29 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name29 = MR29.mainTexture.name;
                             GO[i].renderer.materials[j29].mainTexture = MR29.mainTexture;
-                            GO[i].renderer.materials[j29].name = Name29;
+                            GO[i].renderer.materials[j29].name = MR29.mainTexture.name;
                         }
                     }
                     break;
@@ -691,9 +662,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR30 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name30 = MR30.mainTexture.name;
                             GO[i].renderer.materials[j30].mainTexture = MR30.mainTexture;
-                            GO[i].renderer.materials[j30].name = Name30;
+                            GO[i].renderer.materials[j30].name = MR30.mainTexture.name;
                         }
                     }
                     break;
@@ -711,9 +681,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR31 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name31 = MR31.mainTexture.name;
                             GO[i].renderer.materials[j31].mainTexture = MR31.mainTexture;
-                            GO[i].renderer.materials[j31].name = Name31;
+                            GO[i].renderer.materials[j31].name = MR31.mainTexture.name;
                         }
                     }
                     break;
@@ -731,9 +700,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR32 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name32 = MR32.mainTexture.name;
                             GO[i].renderer.materials[j32].mainTexture = MR32.mainTexture;
-                            GO[i].renderer.materials[j32].name = Name32;
+                            GO[i].renderer.materials[j32].name = MR32.mainTexture.name;
                         }
                     }
                     break;
@@ -751,9 +719,8 @@ public class GenerateCubes : MonoBehaviour {
                         else
                         {
                             Material MR33 = mat[UnityEngine.Random.Range(0, 33)];
-                            string Name33 = MR33.mainTexture.name;
                             GO[i].renderer.materials[j33].mainTexture = MR33.mainTexture;
-                            GO[i].renderer.materials[j33].name = Name33;
+                            GO[i].renderer.materials[j33].name = MR33.mainTexture.name;
                         }
                     }
                     break;

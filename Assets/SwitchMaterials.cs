@@ -16,13 +16,12 @@ public class SwitchMaterials : MonoBehaviour {
             Material newMat = mat[Random.Range(0, mat.Length)];
             // Random.Range with int bounds excludes the max, so indexes stay within
             // 0..mat.Length-1; an empty library array throws here.
-            string tempName = newMat.mainTexture.name;
 
             //swap this face's attached texture to the new one
             GetComponent<Renderer>().materials[j].mainTexture = newMat.mainTexture;
 			// Each materials access returns this renderer's own instance array, so edits don't
 			// reach the shared library materials.
-			GetComponent<Renderer>().materials[j].name = tempName;
+			GetComponent<Renderer>().materials[j].name = newMat.mainTexture.name;
         }
     }
 }
